@@ -15,6 +15,7 @@ namespace Melnovel.TestSuite.TestDevice.FunctionGen.Controller.Views
         /// CheckedChanged does not write it back.
         /// </summary>
         private Boolean suspendWaveFormGroupCheckedChanged;
+        private Boolean inBindingComplete;
         RadioButton[] waveFormGroup;
 
         public ConfigurationView()
@@ -22,6 +23,16 @@ namespace Melnovel.TestSuite.TestDevice.FunctionGen.Controller.Views
             InitializeComponent();
             suspendWaveFormGroupCheckedChanged = false;
             InitializeWaveFormGroup();
+            // Mono drops formattingEnabled from the designer's Binding constructor, raises only each
+            // Binding's own BindingComplete, and pulls on every Validating: ValidateChildren in the
+            // handler would re-enter it, and, run while a new Config is shown field by field, pull
+            // a field's old text into it. So the handler runs once at a time, for pulls only, and
+            // Config validates once all its values are shown.
+            foreach (Binding binding in new Binding[] { amplitudeText.DataBindings[0], frequencyText.DataBindings[0] })
+            {
+                binding.FormattingEnabled = true;
+                binding.BindingComplete += BindingBindingComplete;
+            }
             // Starts read-only; the owner must set ReadOnly to false to allow edits.
             ReadOnly = true;
         }
@@ -36,6 +47,7 @@ namespace Melnovel.TestSuite.TestDevice.FunctionGen.Controller.Views
             {
                 config = value;
                 functionGenConfigBindingSource.DataSource = value;
+                IsValid = ValidateChildren();
                 // The radios are not bound through the binding source, so they are synced here.
                 // The value must not be null, because UpdateWaveFormGroup reads config.WaveForm.
                 UpdateWaveFormGroup();
@@ -121,6 +133,16 @@ namespace Melnovel.TestSuite.TestDevice.FunctionGen.Controller.Views
             if (((RadioButton)sender).Checked && !suspendWaveFormGroupCheckedChanged)
             {
                 config.WaveForm = (WaveForm)((RadioButton)sender).Tag;
+            }
+        }
+
+        private void BindingBindingComplete(object sender, BindingCompleteEventArgs e)
+        {
+            if (!inBindingComplete && e.BindingCompleteContext == BindingCompleteContext.DataSourceUpdate)
+            {
+                inBindingComplete = true;
+                FunctionGenConfigBindingSourceBindingComplete(sender, e);
+                inBindingComplete = false;
             }
         }
 
