@@ -6,17 +6,11 @@ namespace Melnovel.CABExtension.SmartPartInfos
 {
     public class DockPanelSmartPartInfo : SmartPartInfo
     {
-        private Icon icon;
-
         public DockPanelSmartPartInfo(string title, string description)
             : base(title, description)
         {
         }
 
-        public Icon Icon
-        {
-            get { return icon; }
-            set { icon = value; }
-        }
+        public Icon Icon { get; set; }
     }
 }

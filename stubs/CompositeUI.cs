@@ -10,58 +10,28 @@ namespace Microsoft.Practices.CompositeUI
 {
     public class WorkItem
     {
-        private ManagedObjectCollection items;
-        private ManagedObjectCollection smartParts;
-        private ServiceCollection services = new ServiceCollection();
-        private Dictionary<string, IWorkspace> workspaces = new Dictionary<string, IWorkspace>();
-        private CommandCollection commands = new CommandCollection();
-
         public WorkItem()
         {
-            items = new ManagedObjectCollection(this);
-            smartParts = new ManagedObjectCollection(this);
+            Items = new ManagedObjectCollection(this);
+            SmartParts = new ManagedObjectCollection(this);
+            Services = new ServiceCollection();
+            Workspaces = new Dictionary<string, IWorkspace>();
+            Commands = new CommandCollection();
         }
 
-        public ManagedObjectCollection Items
-        {
-            get { return items; }
-        }
-
-        public ManagedObjectCollection SmartParts
-        {
-            get { return smartParts; }
-        }
-
-        public ServiceCollection Services
-        {
-            get { return services; }
-        }
-
-        public Dictionary<string, IWorkspace> Workspaces
-        {
-            get { return workspaces; }
-        }
-
-        public CommandCollection Commands
-        {
-            get { return commands; }
-        }
+        public ManagedObjectCollection Items { get; private set; }
+        public ManagedObjectCollection SmartParts { get; private set; }
+        public ServiceCollection Services { get; private set; }
+        public Dictionary<string, IWorkspace> Workspaces { get; private set; }
+        public CommandCollection Commands { get; private set; }
     }
 
-    public class ServiceCollection
+    /// <summary>Services found again by the type they were added under.</summary>
+    public class ServiceCollection : Dictionary<Type, object>
     {
-        private Dictionary<Type, object> services = new Dictionary<Type, object>();
-
         public void Add<TService>(TService service)
         {
-            services[typeof(TService)] = service;
-        }
-
-        public object Get(Type serviceType)
-        {
-            object service;
-            services.TryGetValue(serviceType, out service);
-            return service;
+            this[typeof(TService)] = service;
         }
     }
 
@@ -86,8 +56,11 @@ namespace Microsoft.Practices.CompositeUI
             {
                 if (property.IsDefined(typeof(ServiceDependencyAttribute), true))
                 {
-                    object value = property.PropertyType == typeof(WorkItem)
-                        ? workItem : workItem.Services.Get(property.PropertyType);
+                    object value = workItem;
+                    if (property.PropertyType != typeof(WorkItem))
+                    {
+                        workItem.Services.TryGetValue(property.PropertyType, out value);
+                    }
                     property.SetValue(item, value, null);
                 }
             }
@@ -133,17 +106,12 @@ namespace Microsoft.Practices.CompositeUI.Commands
     [AttributeUsage(AttributeTargets.Method, AllowMultiple = true)]
     public class CommandHandlerAttribute : Attribute
     {
-        private string commandName;
-
         public CommandHandlerAttribute(string commandName)
         {
-            this.commandName = commandName;
+            CommandName = commandName;
         }
 
-        public string CommandName
-        {
-            get { return commandName; }
-        }
+        public string CommandName { get; private set; }
     }
 
     public class Command
@@ -194,23 +162,13 @@ namespace Microsoft.Practices.CompositeUI.SmartParts
 
     public class SmartPartInfo : ISmartPartInfo
     {
-        private string title;
-        private string description;
-
         public SmartPartInfo(string title, string description)
         {
-            this.title = title;
-            this.description = description;
+            Title = title;
+            Description = description;
         }
 
-        public string Title
-        {
-            get { return title; }
-        }
-
-        public string Description
-        {
-            get { return description; }
-        }
+        public string Title { get; private set; }
+        public string Description { get; private set; }
     }
 }

@@ -9,10 +9,6 @@ namespace Melnovel.TestSuite.Infrastructure.Interface
 {
     public class FormSmartPartInfo : SmartPartInfo
     {
-        private bool modal;
-        private IButtonControl acceptButton;
-        private IButtonControl cancelButton;
-
         public FormSmartPartInfo(string title, string description)
             : base(title, description)
         {
@@ -25,23 +21,9 @@ namespace Melnovel.TestSuite.Infrastructure.Interface
             return info;
         }
 
-        public bool Modal
-        {
-            get { return modal; }
-            set { modal = value; }
-        }
-
-        public IButtonControl AcceptButton
-        {
-            get { return acceptButton; }
-            set { acceptButton = value; }
-        }
-
-        public IButtonControl CancelButton
-        {
-            get { return cancelButton; }
-            set { cancelButton = value; }
-        }
+        public bool Modal { get; set; }
+        public IButtonControl AcceptButton { get; set; }
+        public IButtonControl CancelButton { get; set; }
     }
 
     /// <summary>

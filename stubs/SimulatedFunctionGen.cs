@@ -40,33 +40,15 @@ namespace Melnovel.TestSuite.TestDevice.FunctionGen.Simulation
 
     public class FunctionGenConfig : IFunctionGenConfig
     {
-        private WaveForm waveForm;
-        private double amplitude;
-        private double frequency;
-
         public FunctionGenConfig(WaveForm waveForm, double amplitude, double frequency)
         {
-            this.waveForm = waveForm;
-            this.amplitude = amplitude;
-            this.frequency = frequency;
+            WaveForm = waveForm;
+            Amplitude = amplitude;
+            Frequency = frequency;
         }
 
-        public WaveForm WaveForm
-        {
-            get { return waveForm; }
-            set { waveForm = value; }
-        }
-
-        public double Amplitude
-        {
-            get { return amplitude; }
-            set { amplitude = value; }
-        }
-
-        public double Frequency
-        {
-            get { return frequency; }
-            set { frequency = value; }
-        }
+        public WaveForm WaveForm { get; set; }
+        public double Amplitude { get; set; }
+        public double Frequency { get; set; }
     }
 }

@@ -2,17 +2,6 @@ namespace Melnovel.TestSuite.TestDevice.FunctionGen.Controller.Views
 {
     partial class ConfigurationEdit
     {
-        private System.ComponentModel.IContainer components = null;
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
-
         private void InitializeComponent()
         {
             this.configurationView = new Melnovel.TestSuite.TestDevice.FunctionGen.Controller.Views.ConfigurationView();
@@ -22,11 +11,9 @@ namespace Melnovel.TestSuite.TestDevice.FunctionGen.Controller.Views
             // 
             // configurationView
             // 
-            this.configurationView.Location = new System.Drawing.Point(0, 0);
             this.configurationView.Name = "configurationView";
             this.configurationView.ReadOnly = false;
             this.configurationView.Size = new System.Drawing.Size(343, 165);
-            this.configurationView.TabIndex = 0;
             this.configurationView.IsValidChanged += new System.EventHandler(this.ConfigurationViewIsValidChanged);
             // 
             // okButton
@@ -35,7 +22,6 @@ namespace Melnovel.TestSuite.TestDevice.FunctionGen.Controller.Views
             this.okButton.Location = new System.Drawing.Point(177, 170);
             this.okButton.Name = "okButton";
             this.okButton.Size = new System.Drawing.Size(75, 23);
-            this.okButton.TabIndex = 1;
             this.okButton.Text = "OK";
             this.okButton.Click += new System.EventHandler(this.OkButtonClick);
             // 
@@ -45,7 +31,6 @@ namespace Melnovel.TestSuite.TestDevice.FunctionGen.Controller.Views
             this.cancelButton.Location = new System.Drawing.Point(258, 170);
             this.cancelButton.Name = "cancelButton";
             this.cancelButton.Size = new System.Drawing.Size(75, 23);
-            this.cancelButton.TabIndex = 2;
             this.cancelButton.Text = "Cancel";
             // 
             // ConfigurationEdit

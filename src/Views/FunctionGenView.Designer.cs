@@ -2,17 +2,6 @@ namespace Melnovel.TestSuite.TestDevice.FunctionGen.Controller.Views
 {
     partial class FunctionGenView
     {
-        private System.ComponentModel.IContainer components = null;
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
-
         private void InitializeComponent()
         {
             this.configurationView = new Melnovel.TestSuite.TestDevice.FunctionGen.Controller.Views.ConfigurationView();
@@ -21,17 +10,14 @@ namespace Melnovel.TestSuite.TestDevice.FunctionGen.Controller.Views
             // 
             // configurationView
             // 
-            this.configurationView.Location = new System.Drawing.Point(0, 0);
             this.configurationView.Name = "configurationView";
             this.configurationView.Size = new System.Drawing.Size(343, 165);
-            this.configurationView.TabIndex = 0;
             // 
             // configureButton
             // 
             this.configureButton.Location = new System.Drawing.Point(110, 170);
             this.configureButton.Name = "configureButton";
             this.configureButton.Size = new System.Drawing.Size(100, 23);
-            this.configureButton.TabIndex = 1;
             this.configureButton.Text = "Configure...";
             this.configureButton.Click += new System.EventHandler(this.ConfigureButtonClick);
             // 
