@@ -29,22 +29,17 @@ namespace Melnovel.TestSuite.TestDevice.FunctionGen.Example
 
             MenuStrip menu = new MenuStrip();
             ToolStripMenuItem device = new ToolStripMenuItem("Device");
-            device.DropDownItems.Add("Show", null, ShowClick);
+            device.DropDownItems.Add("Show", null, ShowController);
             device.DropDownItems.Add("Disconnect", null, DisconnectClick);
             menu.Items.Add(device);
             Controls.Add(menu);
             MainMenuStrip = menu;
 
-            Load += ShellFormLoad;
+            Load += ShowController;
             FormClosed += ShellFormClosed;
         }
 
-        private void ShellFormLoad(object sender, EventArgs e)
-        {
-            controller.Show();
-        }
-
-        private void ShowClick(object sender, EventArgs e)
+        private void ShowController(object sender, EventArgs e)
         {
             controller.Show();
         }
