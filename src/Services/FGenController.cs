@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Windows.Forms;
 using Microsoft.Practices.CompositeUI;
 using Microsoft.Practices.CompositeUI.Commands;
@@ -90,7 +89,6 @@ namespace Melnovel.TestSuite.TestDevice.FunctionGen.Controller.Services
         [CommandHandler("ConfigureFunctionGen")]
         public void ConfigureFunctionGen(object sender, EventArgs e)
         {
-            ICollection<ConfigurationEdit> Edits = workItem.SmartParts.FindByType<ConfigurationEdit>();
             FormSmartPartInfo info = FormSmartPartInfo.CreateModalDialog(Name, device.ProductName);
             // A new dialog is made on every command and removes itself from SmartParts when
             // disposed.
